@@ -48,7 +48,6 @@ namespace ALVENA
                 MULTIPLICADOR = 0.9;
             }
 
-            RPesoProprio = 0;
             // Lengths are in cm, so (B+1)·H/10000 is m² per metre of wall, and times kN/m³ gives
             // kN/m. B 14, H 280 and γ 14 give 5.88 kN/m.
             RPesoProprio = ((Geometria.B+1) * Geometria.H / 10000 * dados.GamaAlv);
